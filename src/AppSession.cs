@@ -1,0 +1,84 @@
+/*
+ * Holds the mutable state of one run. The constructor sets defaults, and SetData later swaps in
+ * the result and log lists. Every list starts empty, never null, so callers can add to it at once.
+ * Counters start at zero.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+
+        /// <summary>
+        /// Stores the caller's settings object as given, so a null argument leaves Cfg null.
+        /// </summary>
+        public AppSettings Cfg { get; set; }
+
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+
+        public DateTime LastUpdate { get; set; }
+
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code;
+            Name = name;
+            LastProcess = "";
+            SearchKeyword = "";
+            Category = "";
+            TargetLimit = 10;
+            IsDebug = false;
+            IsLoadImage = false;
+            // Page and scroll counters are one-based and both start at 1.
+            Page = 1;
+            ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
+            Cfg = cfg;
+
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+            // The timestamp is in UTC, so compare it only with other UTC times.
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Stores the given lists by reference without merging or copying, and keeps null arguments
+        /// as they are. Each call also refreshes LastUpdate.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+}
