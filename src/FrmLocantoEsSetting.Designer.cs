@@ -70,7 +70,6 @@ namespace Obsalin
 
             ClientSize = new Size(540, 455);
             Controls.Add(Tab1);
-            StartPosition = FormStartPosition.CenterScreen;
             Load += FrmInstagramSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
