@@ -116,7 +116,7 @@ namespace Obsalin
 			LblOptions.Text = tl.Options;
 			IsSaveOnlyHasPhone.Text = tl.IsSaveOnlyHasPhone;
 			LblInterval.Text = tl.Interval;
-			LblIntervalList.Text = tl.GetDetail;
+			LblIntervalList.Text = tl.GetList;
 			LblIntervalNextPage.Text = tl.NextPage;
 			LblIntervalDetail.Text = tl.GetDetail;
 			LblSecond1.Text = tl.Seconds;

@@ -156,6 +156,7 @@ namespace Obsalin.Tests
                 tl.ResetDefault = before;
                 Assert.Equal("Zurücksetzen", Ctl<Button>(form, "BtnReset").Text);
                 Assert.Equal(tl.Seconds, Ctl<Label>(form, "LblSecond3").Text);
+                Assert.NotEqual(Ctl<Label>(form, "LblIntervalDetail").Text, Ctl<Label>(form, "LblIntervalList").Text);
             }
         }
 
