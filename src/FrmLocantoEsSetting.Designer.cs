@@ -70,7 +70,7 @@ namespace Obsalin
 
             ClientSize = new Size(540, 455);
             Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoEsSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
