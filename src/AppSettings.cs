@@ -188,12 +188,8 @@ namespace Obsalin
 		{
 			Username = "";
 			Password = "";
-			string text = "Õ©";
-			int num = 195803528;
-			PhoneFormat = Module1.SERT(text, num);
-			string text2 = "\u0C70";
-			int num3 = 739970118;
-			FilterPhoneInitial = Module1.SERT(text2, num3);
+			PhoneFormat = Module1.SERT("Õ©", 195803528);
+			FilterPhoneInitial = Module1.SERT("\u0C70", 739970118);
 			IsSaveOnlyHasPhone = false;
 			IntervalListMin = 1;
 			IntervalListMax = 5;
@@ -201,9 +197,7 @@ namespace Obsalin
 			IntervalNextPageMax = 5;
 			IntervalDetailMin = 1;
 			IntervalDetailMax = 5;
-			string text3 = "";
-			int num5 = 1437164668;
-			FilterUrls = Module1.SERT(text3, num5);
+			FilterUrls = Module1.SERT("", 1437164668);
 		}
 	}
 }
