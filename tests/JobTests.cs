@@ -27,7 +27,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J1_StartOpensSettingsWindowForNewSession()
+        public void StartOpensSettingsWindowForNewSession()
         {
             FrmLocantoEsSetting shown = null;
             var timer = new Timer { Interval = 100 };
@@ -44,7 +44,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J2_LoadShowsSessionSettings()
+        public void LoadShowsSessionSettings()
         {
             var cfg = new AppSettings
             {
@@ -66,7 +66,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J2_StoredPasswordGoesThroughDecryption()
+        public void StoredPasswordGoesThroughDecryption()
         {
             using (var form = new FrmLocantoEsSetting(new AppSession("c", "n", new AppSettings())))
             {
@@ -76,7 +76,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J3_PhoneFormatAndInitialsUpdateSessionAndPreview()
+        public void PhoneFormatAndInitialsUpdateSessionAndPreview()
         {
             var session = new AppSession("c", "n", new AppSettings());
             using (var form = Open(session))
@@ -96,7 +96,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J3_InitialsDropRemovedCharacterAndSplitOnSeparator()
+        public void InitialsDropRemovedCharacterAndSplitOnSeparator()
         {
             var session = new AppSession("c", "n", new AppSettings());
             using (var form = Open(session))
@@ -111,7 +111,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J4_SaveOnlyWithPhoneFollowsBox()
+        public void SaveOnlyWithPhoneFollowsBox()
         {
             var session = new AppSession("c", "n", new AppSettings());
             using (var form = Open(session))
@@ -125,7 +125,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J5_ResetShowsDefaultsAndSessionFollows()
+        public void ResetShowsDefaultsAndSessionFollows()
         {
             var session = new AppSession("c", "n", new AppSettings { Username = "ana", FilterPhoneInitial = "6", IsSaveOnlyHasPhone = true, IntervalListMax = 9 });
             using (var form = Open(session))
@@ -142,7 +142,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J6_TextsComeFromTranslationStrings()
+        public void TextsComeFromTranslationStrings()
         {
             var tl = BaseConfig<TranslationStrings>.Current;
             using (var form = new FrmLocantoEsSetting(new AppSession("c", "n", new AppSettings())))
@@ -161,7 +161,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J7_RunStateDefaultsAndSetData()
+        public void RunStateDefaultsAndSetData()
         {
             var session = new AppSession("c", "n", null);
             Assert.Empty(session.Results);
@@ -177,7 +177,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void J10_PreviewErrorIsLoggedAndWindowGoesOn()
+        public void PreviewErrorIsLoggedAndWindowGoesOn()
         {
             var session = new AppSession("c", "n", new AppSettings());
             using (var form = Open(session))
